@@ -1,0 +1,183 @@
+/*
+ * Renders the car-details and battery-order page for a Car model. ExecuteAsync first calls
+ * Response.AddModelCookie with the model. It then registers a Title section built from the ViewBag
+ * brand, model and year. Finally it writes the body markup in a fixed order: the car selectors,
+ * the battery-type heading, the page links, the battery search box and the order buttons. Every
+ * list and value comes from ViewBag entries that must be filled before the view runs.
+ */
+#pragma warning disable 1591
+namespace AspNetCore
+{
+    #line hidden
+    using System.Threading.Tasks;
+    using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
+    #nullable restore
+    #line 1 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+    using WebApplication1.Infrastructure.Generate;
+    
+    #nullable disable
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"fb1a6faf263ecefdcbf081b473ea37c53f9c17be", @"/Views/Cars/Create.cshtml")]
+    [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA1", @"a19d197b090b42fe718c7db2a0cedcf1f3a7ed05", @"/Views/_ViewImports.cshtml")]
+    public class Views_Cars_Create : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<EvraRo.DataLayer.Enteties.Car.Car>
+    {
+        #pragma warning disable 1998
+        /// <summary>
+        /// The method contains no await, so the whole page is written synchronously; warning 1998
+        /// is silenced around it for that reason.
+        /// </summary>
+        public async override global::System.Threading.Tasks.Task ExecuteAsync()
+        {
+            WriteLiteral("\r\n<!--SECOND FORM PART-->\r\n");
+#nullable restore
+#line 4 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+  
+    // Called once per render with the bound Car model, before any section or body markup is
+    // written.
+    string random = Response.AddModelCookie(Model);
+
+#line default
+#line hidden
+#nullable disable
+            // The delegate runs only when the layout renders the Title section, so the ViewBag
+            // values inside it are read at that moment, not at this line.
+            DefineSection("Title", async() => {
+                WriteLiteral("با ");
+#nullable restore
+#line 9 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+        // Write HTML-encodes the value, so the brand, model and year text cannot add markup to the
+        // title.
+        Write(ViewBag.Brant);
+
+#line default
+#line hidden
+#nullable disable
+#nullable restore
+#line 9 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+                          Write(ViewBag.Model);
+
+#line default
+#line hidden
+#nullable disable
+#nullable restore
+#line 9 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+                                      Write(ViewBag.Year);
+
+#line default
+#line hidden
+#nullable disable
+                WriteLiteral(" باتری مورد نظر را سفارش دهید");
+            }
+            );
+            // Every select opens with a placeholder option whose value is 0, and the hidden pass
+            // field always carries 0.
+            WriteLiteral(@"
+
+<div class=""container text-center"" id=""finish-items"">
+    <div class=""row"">
+        <div class=""col"">
+            <h4>تکمیل سفارش</h4>
+        </div>
+    </div>
+    <form asp-controller=""Cars"" method=""post"">
+        <input type=""hidden"" name=""pass"" value=""0"" />
+        <div class=""row m-3 border-bottom"">
+            <h5 class=""col"">کارت خودروی شما</h5>
+        </div>
+        <div class=""row m-3"">
+            <select asp-validation-for=""Brant.Country_FK"" asp-items=""ViewBag.Countries"" class=""col m-1"">
+                <option value=""0"">کشور سازنده خودرو</option>
+            </select>
+            <select asp-validation-for=""Brant_FK"" asp-items=""ViewBag.Brants"" class=""col m-1"">
+                <option value=""0"">برند خودرو</option>
+            </select>
+            <select asp-validation-for=""Model_FK"" asp-items=""ViewBag.Models"" class=""col m-1"">
+                <option value=""0"">مدل خودرو</option>
+            </select>
+            <select asp-validation-for=""Year_Model"" asp-items=""ViewBag.Years"" class=""col m-1"">
+                <option value=""0"">سال تولید خودرو</option>
+            </select>
+        </div>
+        <div class=""row m-3""
+             >
+ ");
+            // These four selectors follow the same pattern as the row above, each filled from its
+            // own ViewBag list with a 0-valued placeholder first.
+            WriteLiteral(@"           <!--BUG:برای فیلد مدل بدنه باید زیر دسته باتری هم نمایش داده شود اما اگر از انجین ویو استفاده شود دچار دچار مشکل می شوم.-->
+            <select asp-validation-for=""Body_Type_FK"" asp-items=""ViewBag.BodyTypes"" class=""col m-1"">
+                <option value=""0"">نوع بدنه خودرو</option>
+            </select>
+            <select asp-validation-for=""Transmission_Type_FK"" asp-items=""ViewBag.TransmissioTypes"" class=""col m-1"">
+                <option value=""0"">گیربکس خودرو</option>
+            </select>
+            <select asp-validation-for=""CivilizationDegree_FK"" asp-items=""ViewBag.CivilizationDegrees"" class=""col m-1"">
+                <option value=""0"">سطح خودرو</option>
+            </select>
+            <select asp-validation-for=""DriversState_FK"" asp-items=""ViewBag.DriversStates"" class=""col m-1"">
+                <option value=""0"">راست و چپ بودن دستگاه راننده</option>
+            </select>
+        </div>
+        <div class=""row m-3 border-bottom"">
+            <h5 class=""col"">مدل مورد نظر خود از باتری ");
+#nullable restore
+#line 54 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+                                         // The battery type from ViewBag is encoded and placed
+                                         // inside the heading, between the two fixed phrases
+                                         // around it.
+                                         Write(ViewBag.BatteryType);
+
+#line default
+#line hidden
+#nullable disable
+            WriteLiteral(@"‌های موجود در صفحه ی محصولات دلخواه خود را انتخاب کنید</h5>
+        </div><!--BUG:شماره صفحاتی که محصولاتی انتخاب شده اند بولد شوند-->
+        <div class=""row m-3"">
+            <div class=""col"">
+                <nav aria-label=""Page navigation example"">
+                    ");
+#nullable restore
+#line 58 "C:\Users\devuser\source\repos\EvraRo\EvraRo.Web\Views\Cars\Create.cshtml"
+               // Both ViewBag values are cast straight to int, so a missing or non-integer
+               // PageCount or Page throws at render time. PageLinks receives the URL helper, the
+               // name Product, a fixed label text, the total page count and the current page.
+               Write(Html.PageLinks(Url, "Product", "پیوند صفحه بندی", (int)ViewBag.PageCount, (int)ViewBag.Page));
+
+#line default
+#line hidden
+#nullable disable
+            // The search box sends its text under the name BatterySearch. Both order buttons are
+            // plain submit buttons that call IsPassed on click and differ only in label and
+            // styling.
+            WriteLiteral(@"
+                </nav>
+            </div>
+        </div>
+        <div class=""row m-3"">
+            <h6 class=""col"">یا مدل باتری مورد نظر خود را جستجو کنید</h6>
+        </div>
+        <div class=""row m-3"">
+            <form action="""" method=""get"" class=""col-12 mb-4"">
+                <input type=""search"" name=""BatterySearch"" placeholder=""جستجوی مدل باتری"" />
+                <button type=""submit"">جستجو</button>
+            </form>
+        </div>
+        <div class=""row m-3"">
+            <select asp-items=""ViewBag.Batteries"" class=""col m-1"">
+                <option value=""0"">مدل باتری خودرو شما</option>
+            </select>
+        </div>
+        <div class=""row m-3"">
+            <button onclick=""IsPassed()"" type=""submit"" class=""col m-1 btn btn-outline-primary"">ثبت سفارش</button>
+            <button onclick=""IsPassed()"" type=""submit"" class=""col m-1 btn btn-dark"">تکمیل سفارش و انتخاب اقلام جانبی</button>
+        </div>
+    </form>
+</div>
+
+
+");
+        }
+        #pragma warning restore 1998
+    }
+}
+#pragma warning restore 1591

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using EvraRo.Core.DTOs.CarType;
 using EvraRo.Core.Security;
 using EvraRo.Core.Services.Interfaces;
 using EvraRo.DataLayer.Context;

@@ -12,7 +12,6 @@ using EvraRo.Core.Security;
 using EvraRo.Core.Services;
 using EvraRo.Core.Services.Interfaces;
 using EvraRo.DataLayer.Context;
-using EvraRo.DataLayer.Enteties.Sell;
 using EvraRo.DataLayer.Enteties.SMS;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

@@ -7,8 +7,6 @@
  * for the new Customer and save that; then pass an optional Car to the car service.
  */
 using EvraRo.Core.DTOs.Customer;
-using EvraRo.Core.DTOs.Order;
-using EvraRo.Core.DTOs.QRCode;
 using EvraRo.Core.Generator;
 using EvraRo.Core.Services.Interfaces;
 using EvraRo.DataLayer.Context;

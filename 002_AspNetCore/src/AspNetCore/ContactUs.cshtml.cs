@@ -5,6 +5,7 @@
  */
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_General_ContactUs), @"mvc.1.0.view", @"/Views/General/ContactUs.cshtml")]
 namespace AspNetCore
 {
     #line hidden

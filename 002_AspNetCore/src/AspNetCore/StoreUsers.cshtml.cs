@@ -9,6 +9,7 @@
  */
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Views_Fund_StoreUsers), @"mvc.1.0.view", @"/Views/Fund/StoreUsers.cshtml")]
 namespace AspNetCore
 {
     #line hidden

@@ -178,6 +178,11 @@ namespace AspNetCore
 ");
         }
         #pragma warning restore 1998
+        public Microsoft.AspNetCore.Http.HttpResponse Response => Context.Response;
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.IUrlHelper Url { get; private set; }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public global::Microsoft.AspNetCore.Mvc.Rendering.IHtmlHelper<EvraRo.DataLayer.Enteties.Car.Car> Html { get; private set; }
     }
 }
 #pragma warning restore 1591

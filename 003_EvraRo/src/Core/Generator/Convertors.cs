@@ -3,6 +3,7 @@ using System;
 namespace EvraRo.Core.Generator
 
 {
+    using PersianDateTime;
     public static class Convertors
     {
         public static int? TryParseIntNullable(string val)

@@ -17,6 +17,11 @@ namespace EvraRo.Core.Senders
 {
     public class SendSms
     {
+        /// <summary>
+        /// The gateway's address from the program's settings; empty keeps the client's built-in one.
+        /// </summary>
+        public static string GatewayAddress;
+
         SmsService.v1SoapClient smsService;
 
         string apikey = "YOUR_SMS_API_KEY";
@@ -27,7 +32,8 @@ namespace EvraRo.Core.Senders
         ISmsServiceRepo _smsServiceRepo;
         public SendSms(IConfigurationService configurationService, ISmsServiceRepo smsServiceRepo)
         {
-            smsService = new SmsService.v1SoapClient(SmsService.v1SoapClient.EndpointConfiguration.v1Soap);
+            smsService = string.IsNullOrEmpty(GatewayAddress) ? new SmsService.v1SoapClient(SmsService.v1SoapClient.EndpointConfiguration.v1Soap)
+                : new SmsService.v1SoapClient(SmsService.v1SoapClient.EndpointConfiguration.v1Soap, GatewayAddress);
             _configurationService = configurationService;
             _smsServiceRepo = smsServiceRepo;
         }

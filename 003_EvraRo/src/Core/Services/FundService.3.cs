@@ -8,9 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using EvraRo.Core.DTOs.Financials;
 using EvraRo.Core.Services.Interfaces;
-using EvraRo.Core.Utilities.Convertors;
 using EvraRo.DataLayer.Context;
 using EvraRo.DataLayer.Enteties.Financial;
 using Microsoft.EntityFrameworkCore;
@@ -73,42 +71,6 @@ namespace EvraRo.Core.Services
             // The query is sent to the database here; the expressions above only describe it until
             // this call materialises the rows.
             return result.ToList();
-        }
-        /// <summary>
-        /// One result row per user: identity fields, the user's order count in BuyerCount, and the
-        /// money totals held in two places that StoreUsers fills with the same values.
-        /// </summary>
-        public class StoreUserInfo
-        {
-            public int UserId { get; set; }
-            public string Name { get; set; }
-            public string Family { get; set; }
-            public int BuyerCount { get; set; }
-            /// <summary>
-            /// Holds the same totals as the flat properties below, plus the store's id and title.
-            /// </summary>
-            public StoreFund StoreFundInfo { get; set; }
-            public decimal OrderSum { get; set; }
-            public decimal DiscountBuyer { get; set; }
-            public decimal DiscountRecommender { get; set; }
-            /// <summary>
-            /// Nullable because the summed Etebar values may be null; no ?? 0 is applied to this
-            /// lifetime total.
-            /// </summary>
-            public decimal? EtebarKasrShode { get; set; }
-            /// <summary>
-            /// This and the other AfterCleared properties cover only orders after the store's
-            /// clearing cutoff described in StoreUsers, or all orders when the store has no
-            /// settlement records.
-            /// </summary>
-            public decimal OrderSumAfterCleared { get; set; }
-            public decimal DiscountBuyerAfterCleared { get; set; }
-            public decimal DiscountRecommenderAfterCleared { get; set; }
-            /// <summary>
-            /// Becomes 0 instead of null only when the store has no settlement records, because of
-            /// where ?? 0 binds in StoreUsers.
-            /// </summary>
-            public decimal? EtebarKasrShodeAfterCleared { get; set; }
         }
     }
 }

@@ -14,7 +14,6 @@ namespace EvraRo.Core.Services
 {
     public partial class FundService :IFundService
     {
-        private MyCmsContext _context;
 
         public List<Order> GetOrderByUserId(int? id)
         {

@@ -7,8 +7,6 @@ using System;
 using System.Linq;
 using EvraRo.Core.Services.Interfaces;
 using EvraRo.DataLayer.Context;
-using EvraRo.DataLayer.Dto.ProjectDtos.Fund;
-using EvraRo.DataLayer.Dto.Result;
 using EvraRo.DataLayer.Enteties.Order;
 using Microsoft.EntityFrameworkCore;
 

@@ -19,7 +19,6 @@ namespace EvraRo.Core.Services
     {
         #region Constructor DI Context
 
-        private MyCmsContext _context;
 
         public int AddClearedStore(Financial financial)
         {

@@ -61,7 +61,7 @@ namespace EvraRo.Core.Services
                         LastOrderId = o.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Financials
                         .Max(s => s.FinancialId) > 0 ? o.Financials
                         .Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
-                        .DefaultIfEmpty().Max(m => m.OrderId) : o.Orders.Max(s => s.OrderId),
+                        .DefaultIfEmpty().Max(m => (int?)m.OrderId) ?? 0 : o.Orders.Max(s => (int?)s.OrderId) ?? 0,
                     }).ToList()[0];
         }
     }

@@ -332,11 +332,13 @@ namespace EvraRo.Web.Controllers
 
                         var qr = new QRCode { CustomerTypeId = customerTypeIdForlistQr, QR = decimal.Parse(qrCode), Status = false };
                         qrList.Add(qr);
+                        // Saved one by one, so the next GetNewQR sees this code as used.
+                        _context.QRCode.Add(qr);
+                        _context.SaveChanges();
                     }
                     
 
 
-                    _context.QRCode.AddRange(qrList);
                     _context.SaveChanges();
                     fileContent = excel.GetAsByteArray();
                 }

@@ -52,13 +52,13 @@ namespace EvraRo.Core.Senders
                     {
                         _smsServiceRepo.SaveSendSmsToDb(new SendSmsTBl()
                         {
-                            to= to.ToString(),
+                            to= string.Join(",", to),
                             CreateTime = DateTime.Now,
                             message = message,
                             msgmode = msgmode,
                             sender= sender,
                             status=status,
-                            result=result.ToString(),
+                            result=string.Join(",", result),
                             statusmessage=statusmessage,
                             unixdate=unixdate
                         });
@@ -78,7 +78,7 @@ namespace EvraRo.Core.Senders
             {
                 var result = smsService.ReceiveByApikey(apikey, lineNumber, isread, ref status, ref statusmessage);
                 var _smsOption = _configurationService.GetConfiguration(1);
-                if (_smsOption.SaveReciveSmsInDb && result != null && result.Count > 0)
+                for (int i = 0; _smsOption.SaveReciveSmsInDb && result != null && i < result.Count; i++)
                 {
                     _smsServiceRepo.SaveReciveSmsToDb(new ReciveSmsTBl()
                     {
@@ -87,11 +87,11 @@ namespace EvraRo.Core.Senders
                         status=status,
                         isread=isread,
                         lineNumber=lineNumber,
-                        message= result[0].message,
-                        messageid=result[0].messageid,
-                        receptor=result[0].receptor,
-                        date=result[0].date,
-                        sender=result[0].sender
+                        message= result[i].message,
+                        messageid=result[i].messageid,
+                        receptor=result[i].receptor,
+                        date=result[i].date,
+                        sender=result[i].sender
                     });
                 }
                 return result;

@@ -99,7 +99,7 @@ namespace EvraRo.Core.Senders
                             }
                         }
 
-                        if (!string.IsNullOrWhiteSpace(item))
+                        if (_carList.Count > 0)
                         {
                             new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
                         }
@@ -171,7 +171,7 @@ namespace EvraRo.Core.Senders
                                 break;
 
                         }
-                        List<DataLayer.Enteties.Product.Product> product = _context.Product.Where(p => p.Ampere.Contains(Ampere.ToString())).Where(p => p.IsDelete == false).ToList();
+                        List<DataLayer.Enteties.Product.Product> product = _context.Product.AsNoTracking().Where(p => p.Ampere.Contains(Ampere.ToString())).Where(p => p.IsDelete == false).ToList();
                         for (int i = 0; i < product.Count; i++)
                         {
                             decimal _Discount = product[i].DiscountOfProductForBuyer <= decimal.Parse(maxDiscount.Value.ToString()) ? product[i].DiscountOfProductForBuyer : decimal.Parse(maxDiscount.Value.ToString());

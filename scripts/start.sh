@@ -6,7 +6,7 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 bash "$root/scripts/setup.sh"
 export SSL_CERT_FILE="$root/.certs/localhost.crt"
 dotnet build "$root/EvraRo.sln" -v q -nologo
-Kestrel__Certificates__Default__Path="$root/.certs/localhost.crt" Kestrel__Certificates__Default__KeyPath="$root/.certs/localhost.key" \
+Logging__LogLevel__Default=Warning Kestrel__Certificates__Default__Path="$root/.certs/localhost.crt" Kestrel__Certificates__Default__KeyPath="$root/.certs/localhost.key" \
   dotnet "$root/stubs/SmsGateway/bin/Debug/net10.0/SmsGateway.dll" --urls https://127.0.0.1:5443 &
 SMTP_PORT=2525 SMTP_DIR="$root/.mail" SMTP_CERT="$root/.certs/localhost.crt" SMTP_KEY="$root/.certs/localhost.key" \
   node "$root/stubs/smtp/server.js" &

@@ -87,6 +87,30 @@ namespace EvraRo.Tests
         }
 
         [Fact]
+        public async Task StoreUsersHeaderShowsTheStoreTotalsAndAStoreWithoutOperatorsANotice()
+        {
+            var (store, _, orders) = Seed("two", new[] { (T, 1000m, (decimal?)null) });
+            int empty = _factory.Db(db =>
+            {
+                var customer = db.Order.Single(o => o.OrderId == orders[0]).CustomerId;
+                var user = new User { UserName = "fund-two2", Password = "x", IsActive = true, Nmae = "op2", StoreId = store };
+                db.Order.Add(new Order { StoreId = store, User = user, CustomerId = customer, OrderSum = 3000m, DiscountRecommender = 60m, CreateDate = T });
+                var none = new Store { Title = "fund-none" };
+                db.Store.Add(none);
+                db.SaveChanges();
+                return none.StoreId;
+            });
+            var admin = await _factory.SignIn();
+
+            string page = await admin.GetStringAsync("/Fund/StoreUsers?storeId=" + store);
+            Assert.Contains("<strong>4,000</strong>", page);
+            Assert.Contains("<strong>80</strong>", page);
+            var none = await admin.GetAsync("/Fund/StoreUsers?storeId=" + empty);
+            Assert.Equal(System.Net.HttpStatusCode.OK, none.StatusCode);
+            Assert.Contains("موردی برای نمایش وجود ندارد", await none.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
         public void AfterClearedFiguresCountOnlyOrdersStrictlyAfterTheLatestClearing()
         {
             var (store, _, orders) = Seed("cut", new[] { (T.AddHours(-1), 100m, (decimal?)1m), (T, 200m, (decimal?)2m), (T.AddHours(1), 400m, (decimal?)4m) }, T.AddDays(-5), T);

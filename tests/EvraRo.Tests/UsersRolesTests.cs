@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -74,11 +75,11 @@ namespace EvraRo.Tests
             Assert.Contains($"value=\"{oldRole}\" checked=\"checked\"", await admin.GetStringAsync($"/Users/EditUser/{id}"));
 
             var response = await _factory.PostForm(admin, $"/Users/EditUser/{id}", new() { ["UserId"] = id.ToString(), ["UserName"] = "usredit",
-                ["Email"] = "usredit2@x.com", ["Password"] = "", ["StoreId"] = "1", ["SelectedRoles"] = newRole.ToString() });
+                ["Email"] = "usredit2@x.com", ["Password"] = "", ["StoreId"] = "1", ["ExpireDate"] = "2027-03-01", ["SelectedRoles"] = newRole.ToString() });
 
             Assert.Equal("/Users", response.Headers.Location.OriginalString);
             Assert.Equal(new[] { newRole }, _factory.Db(db => db.UserRoles.Where(r => r.UserId == id).Select(r => r.RoleId).ToList()));
-            Assert.Equal("usredit2@x.com", Stored("usredit").Email);
+            Assert.Equal(("usredit2@x.com", new DateTime(2027, 3, 1)), (Stored("usredit").Email, Stored("usredit").ExpireDate));
             Assert.Contains($"value=\"{newRole}\" checked=\"checked\"", await admin.GetStringAsync($"/Users/EditUser/{id}"));
             await _factory.SignIn("usredit", "pw");
         }
@@ -197,7 +198,7 @@ namespace EvraRo.Tests
         }
 
         [Fact]
-        public async Task FormsWithoutARoleOrARoleTitleStayWithAMessage()
+        public async Task FormsWithoutARoleOrARoleTitleOrWithATakenNameStayWithAMessage()
         {
             int id = NewUser("usrnorole", 1);
             var admin = await _factory.SignIn();
@@ -206,10 +207,13 @@ namespace EvraRo.Tests
             var create = await _factory.PostForm(admin, "/Users/Create", user);
             var edit = await _factory.PostForm(admin, $"/Users/EditUser/{id}", user);
             var role = await _factory.PostForm(admin, "/Users/CreateRole", new() { ["RoleTitle"] = "", ["SelectedPermission"] = "69" });
+            var taken = await _factory.PostForm(admin, $"/Users/EditUser/{id}", new(user) { ["UserName"] = "admin", ["SelectedRoles"] = "1" });
 
             Assert.Contains(NoRole, await create.Content.ReadAsStringAsync());
             Assert.Contains(NoRole, await edit.Content.ReadAsStringAsync());
             Assert.Contains("لطفا مقادیر را با دقت وارد نمایید", await role.Content.ReadAsStringAsync());
+            Assert.Contains("این نام کاربری قبلا ثبت شده است", await taken.Content.ReadAsStringAsync());
+            Assert.Equal("usrnorole@x.com", Stored("usrnorole").Email);
             Assert.False(_factory.Db(db => db.Users.Any(u => u.UserName == "usrnorole2")));
         }
     }

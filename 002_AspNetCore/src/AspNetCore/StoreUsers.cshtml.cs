@@ -2,10 +2,10 @@
  * Renders a store's fund summary: one header with store-wide figures, then one card per operator
  * showing their balance, sales count, sales total, buyer discounts, credits created and credits
  * paid. The model is a list of per-operator records, and the header reads its figures from the
- * first record's StoreFundInfo, so the list must hold at least one entry. For each operator the
- * balance is computed inline, and its sign picks both the card colour and the label. The injected
- * permission service is queried once per card to decide whether a link to that operator's orders
- * is written.
+ * first record's StoreFundInfo; an empty list shows only a "nothing to show" notice. For each
+ * operator the balance is computed inline, and its sign picks both the card colour and the
+ * label. The injected permission service is queried once per card to decide whether a link to
+ * that operator's orders is written.
  */
 #pragma warning disable 1591
 
@@ -71,6 +71,11 @@ namespace AspNetCore
 ");
             }
             );
+            if (!Model.Any())
+            {
+                WriteLiteral("    <div class=\"uk-alert uk-alert-danger\">موردی برای نمایش وجود ندارد</div>\r\n");
+                return;
+            }
             WriteLiteral(@"
 
 <div>

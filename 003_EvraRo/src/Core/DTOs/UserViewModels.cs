@@ -78,6 +78,7 @@ namespace EvraRo.Core.DTOs
         [Display(Name = "فروشگاه")]
         public int StoreId { get; set; }
 
+        [Display(Name = "تاریخ انقضا")]
         public DateTime? ExpireDate { get; set; }
     }
 

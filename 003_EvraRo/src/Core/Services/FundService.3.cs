@@ -1,9 +1,9 @@
 /*
  * Reports, for every non-deleted user registered to a store, lifetime order figures and the same
  * figures limited to orders created after the store's latest clearing. StoreUsers builds a single
- * Entity Framework query that projects each user into a StoreUserInfo. Every figure is computed
- * twice by identical expressions, once into the nested StoreFund and once onto StoreUserInfo
- * itself.
+ * Entity Framework query that projects each user into a StoreUserInfo. The nested StoreFund holds
+ * the figures of all the store's orders, the same for every user; the figures on StoreUserInfo
+ * itself are those of the user's own orders.
  */
 using System;
 using System.Collections.Generic;
@@ -42,18 +42,18 @@ namespace EvraRo.Core.Services
                     {
                         storeId = o.StoreId,
                         storeTitle = o.Store.Title,
-                        OrderSum = o.Orders.Sum(p => p.OrderSum),
-                        EtebarKasrShode = o.Orders.Sum(p => p.Etebar),
-                        DiscountRecommender = o.Orders.Sum(p => p.DiscountRecommender),
-                        DiscountBuyer = o.Orders.Sum(p => p.DiscountBuyer),
-                        OrderSumAfterCleared = o.Store.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
-                                            .Sum(p => p.OrderSum) : o.Orders.Sum(p => p.OrderSum),
-                        DiscountRecommenderAfterCleared = o.Store.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
-                                            .Sum(p => p.DiscountRecommender) : o.Orders.Sum(p => p.DiscountRecommender),
-                        DiscountBuyerAfterCleared = o.Store.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
-                                            .Sum(p => p.DiscountBuyer) : o.Orders.Sum(p => p.DiscountBuyer),
-                        EtebarKasrShodeAfterCleared = o.Store.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
-                                            .Sum(p => p.Etebar) : o.Orders.Sum(p => p.Etebar) ?? 0
+                        OrderSum = o.Store.Orders.Sum(p => p.OrderSum),
+                        EtebarKasrShode = o.Store.Orders.Sum(p => p.Etebar),
+                        DiscountRecommender = o.Store.Orders.Sum(p => p.DiscountRecommender),
+                        DiscountBuyer = o.Store.Orders.Sum(p => p.DiscountBuyer),
+                        OrderSumAfterCleared = o.Store.Financials.Count() > 0 ? o.Store.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
+                                            .Sum(p => p.OrderSum) : o.Store.Orders.Sum(p => p.OrderSum),
+                        DiscountRecommenderAfterCleared = o.Store.Financials.Count() > 0 ? o.Store.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
+                                            .Sum(p => p.DiscountRecommender) : o.Store.Orders.Sum(p => p.DiscountRecommender),
+                        DiscountBuyerAfterCleared = o.Store.Financials.Count() > 0 ? o.Store.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
+                                            .Sum(p => p.DiscountBuyer) : o.Store.Orders.Sum(p => p.DiscountBuyer),
+                        EtebarKasrShodeAfterCleared = o.Store.Financials.Count() > 0 ? o.Store.Orders.Where(p => p.CreateDate > (o.Store.Financials.Max(s => s.FinancialId) > 0 ? o.Store.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10)))
+                                            .Sum(p => p.Etebar) : o.Store.Orders.Sum(p => p.Etebar) ?? 0
                     },
                     DiscountBuyer = o.Orders.Sum(p => p.DiscountBuyer),
                     DiscountRecommender = o.Orders.Sum(p => p.DiscountRecommender),

@@ -211,10 +211,13 @@ namespace EvraRo.Core.Services
         }
 
         /// <summary>
-        /// Saves the administrator's changes; an empty password keeps the stored one.
+        /// Saves the administrator's changes; an empty password keeps the stored one, and a user name
+        /// another user already has is refused.
         /// </summary>
         public void EditUserFromAdmin(EditUserViewModel editUser)
         {
+            if (_context.Users.Any(u => u.UserName == editUser.UserName && u.UserId != editUser.UserId))
+                throw new Exception("این نام کاربری قبلا ثبت شده است");
             var user = GetUserById(editUser.UserId);
             user.UserName = editUser.UserName;
             user.Email = editUser.Email;
@@ -222,6 +225,7 @@ namespace EvraRo.Core.Services
             user.Family = editUser.Family;
             user.Mobile = editUser.Mobile;
             user.StoreId = editUser.StoreId;
+            user.ExpireDate = editUser.ExpireDate;
             if (!string.IsNullOrEmpty(editUser.Password))
                 user.Password = PasswordHelper.EncodePasswordMd5(editUser.Password);
             UpdateUser(user);

@@ -216,9 +216,9 @@ namespace EvraRo.Core.Services
         /// </summary>
         public void EditUserFromAdmin(EditUserViewModel editUser)
         {
-            if (_context.Users.Any(u => u.UserName == editUser.UserName && u.UserId != editUser.UserId))
-                throw new Exception("این نام کاربری قبلا ثبت شده است");
             var user = GetUserById(editUser.UserId);
+            if (user.UserName != editUser.UserName && IsExistUserName(editUser.UserName))
+                throw new Exception("این نام کاربری قبلا ثبت شده است");
             user.UserName = editUser.UserName;
             user.Email = editUser.Email;
             user.Nmae = editUser.Name;

@@ -190,6 +190,10 @@ namespace EvraRo.Web.Controllers
             // FindAsync looks among entities the context already tracks before it queries the
             // database.
             var ampere = await _context.Ampere.FindAsync(id);
+            if (ampere == null)
+            {
+                return NotFound();
+            }
             _context.Ampere.Remove(ampere);
             await _context.SaveChangesAsync();
             return RedirectToAction(nameof(Index));

@@ -65,19 +65,19 @@ namespace EvraRo.Web.Controllers
                 {
                     a = a.Where(c => c.Customer.Name.Contains(fullname) || c.Customer.Family.Contains(fullname));
                 }
-                var b = a.OrderByDescending(m => m.CreateDate).Skip(skip).Take(take);
+                var b = a.OrderByDescending(m => m.CreateDate);
                 if (jtSorting != null)
                 {
                     if (jtSorting.Contains("ASC"))
                     {
-                        b = b.OrderBy(s => jtSorting.Replace(" ASC", ""));
+                        b = a.OrderBy(s => EF.Property<object>(s, jtSorting.Replace(" ASC", "")));
                     }
                     else if (jtSorting.Contains("DESC"))
                     {
-                        b = b.OrderByDescending(s => jtSorting.Replace(" DESC", ""));
+                        b = a.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", "")));
                     }
                 }
-                var records = b.ToList();
+                var records = b.Skip(skip).Take(take).ToList();
                 foreach (var i in records)
                 {
                     i.Plek = convertPelak(i.Plek);
@@ -180,7 +180,10 @@ namespace EvraRo.Web.Controllers
             return View(car);
         }
 
-        public IActionResult CreateWithAjax(Car car)
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        [PermissionChecker(CarPermission.AddCar)]
+        public IActionResult CreateWithAjax([Bind("Plek,Color,CarYear,Description,CreateDate,CustomerId,CarTypeId")] Car car)
         {
             try
             {
@@ -210,7 +213,11 @@ namespace EvraRo.Web.Controllers
 
                 }), "CustomerId", "FullName", "NationalCode");
                 ViewData["CarTypeId"] = new SelectList(_context.CarType, "CarTypeId", "Title", car.CarTypeId);
-                throw ex;
+                return Json(new
+                {
+                    status = "error",
+                    message = ex.Message
+                });
             }
         }
 

@@ -226,7 +226,9 @@ namespace EvraRo.Web.Controllers
                             MinSellingPrice = product.MinSellingPrice,
                             ProductType = product.ProductType==0?null:product.ProductType,
                             DiscountOfProductForBuyer = product.DiscountOfProductForBuyer,
-                            DiscountOfProductForRecommender = product.DiscountOfProductForRecommender
+                            DiscountOfProductForRecommender = product.DiscountOfProductForRecommender,
+                            UserId = product.UserId,
+                            IsDelete = _context.Product.Any(p => p.ProductId == product.ProductId && p.IsDelete)
                         };
                         _context.Update(prd);
                         await _context.SaveChangesAsync();
@@ -242,6 +244,7 @@ namespace EvraRo.Web.Controllers
                             {
                                 _context.Remove(productCarTypeItem);
                             }
+                            await _context.SaveChangesAsync();
                         }
 
                         if (product.CarTypeId != null)
@@ -330,6 +333,10 @@ namespace EvraRo.Web.Controllers
         public async Task<IActionResult> DeleteConfirmed(int id)
         {
             var product = await _context.Product.FindAsync(id);
+            if (product == null)
+            {
+                return NotFound();
+            }
             product.IsDelete = true;
             _context.Update(product);
             await _context.SaveChangesAsync();
@@ -395,7 +402,7 @@ namespace EvraRo.Web.Controllers
                 ProductId = product.ProductId,
                 Title = product.Title,
                 CompanyVarantyId = product.CompanyVarantyId,
-                CompanyVarantyTitle = _context.Company.FirstOrDefault(k=>k.CompanyId==product.CompanyVarantyId).Title,
+                CompanyVarantyTitle = _context.Company.FirstOrDefault(k=>k.CompanyId==product.CompanyVarantyId)?.Title,
                 ProductType = product.ProductType==null?0:product.ProductType.Value,
                 DiscountOfProductForBuyer = product.DiscountOfProductForBuyer,
                 DiscountOfProductForRecommender = product.DiscountOfProductForRecommender
@@ -412,7 +419,7 @@ namespace EvraRo.Web.Controllers
         {
             try
             {
-                var products = _context.Product.Include(i => i.Company).AsQueryable();
+                var products = _context.Product.Include(i => i.Company).Where(i => i.IsDelete == false).AsQueryable();
 
                 if (!string.IsNullOrEmpty(title))
                 {

@@ -224,6 +224,10 @@ namespace EvraRo.Web.Controllers
         public async Task<IActionResult> DeleteConfirmed(long id)
         {
             var qRCode = await _context.QRCode.FindAsync(id);
+            if (qRCode == null)
+            {
+                return NotFound();
+            }
             _context.QRCode.Remove(qRCode);
             await _context.SaveChangesAsync();
             return RedirectToAction(nameof(Index));
@@ -291,6 +295,8 @@ namespace EvraRo.Web.Controllers
 
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
+        [PermissionChecker((int)Permission.QRثبت)]
         [Route("ExportExcell")]
         public IActionResult ExportExcell(int countTxt,int customerTypeIdForlistQr)
         {
@@ -315,13 +321,13 @@ namespace EvraRo.Web.Controllers
                     {
 
                         string qrCode = GetNewQR("", customerTypeIdForlistQr);
-                        var exist = qrList.Any(q => q.QR.ToString() == qrCode);
+                        var exist = qrList.Any(q => q.QR == decimal.Parse(qrCode));
                         if (exist)
                         {
                             while (exist)
                             {
                                 qrCode = GetNewQR("", customerTypeIdForlistQr);
-                                exist = qrList.Any(q => q.QR.ToString() == qrCode);
+                                exist = qrList.Any(q => q.QR == decimal.Parse(qrCode));
                             }
                         }
                         worksheet.Cells[i + 1, 1].Value = i.ToString();

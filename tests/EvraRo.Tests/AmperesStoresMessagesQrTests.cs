@@ -155,10 +155,16 @@ namespace EvraRo.Tests
             var client = await _factory.SignIn();
             int type = NewCustomerType();
 
-            var response = await client.PostAsync("/ExportExcell", new FormUrlEncodedContent(new Dictionary<string, string> { ["countTxt"] = "3", ["customerTypeIdForlistQr"] = type.ToString() }));
+            var fields = new Dictionary<string, string> { ["countTxt"] = "3", ["customerTypeIdForlistQr"] = type.ToString() };
+            var response = await _factory.PostForm(client, "/QRCodes", fields, "/ExportExcell");
 
             Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", response.Content.Headers.ContentType.MediaType);
             Assert.Equal(3, _factory.Db(db => db.QRCode.Where(q => q.CustomerTypeId == type).Select(q => q.QR).Distinct().Count()));
+
+            // Without the permission to create codes the user is sent to sign in and none is saved.
+            response = await _factory.PostForm(await _factory.SignInWithoutRoles(), "/Login", fields, "/ExportExcell");
+            Assert.Equal("/Login?/ExportExcell", response.Headers.Location.OriginalString);
+            Assert.Equal(3, _factory.Db(db => db.QRCode.Count(q => q.CustomerTypeId == type)));
         }
     }
 }

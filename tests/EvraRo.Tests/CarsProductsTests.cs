@@ -114,6 +114,11 @@ namespace EvraRo.Tests
             Assert.Equal("n" + r.Tag, byType[0].GetProperty("customer").GetProperty("name").GetString());
 
             Assert.Equal(0, (await Json(client, "/CarsFillGrid", Grid("x" + r.Tag))).GetProperty("totalRecordCount").GetInt32());
+
+            // The asked sort picks the page: the highest plate number first, not the newest car.
+            var sorted = Grid("n" + r.Tag, size: 1);
+            sorted["jtSorting"] = "Plek DESC";
+            Assert.Equal("12ث345678", (await Json(client, "/CarsFillGrid", sorted)).GetProperty("records")[0].GetProperty("plek").GetString());
         }
 
         [Fact]
@@ -146,8 +151,18 @@ namespace EvraRo.Tests
             var r = Seed();
             var client = await _factory.SignIn();
 
-            var created = await Json(client, "/Cars/CreateWithAjax", CarFields(r, "33.3.333333"));
+            var fields = CarFields(r, "33.3.333333");
+            fields["IsDelete"] = "true";
+            fields["__RequestVerificationToken"] = EvraRoFactory.Token(await client.GetStringAsync("/Cars/Create"));
+            var created = await Json(client, "/Cars/CreateWithAjax", fields);
             Assert.Equal("success", created.GetProperty("status").GetString());
+            fields["Plek"] = "";
+            Assert.Equal("error", (await Json(client, "/Cars/CreateWithAjax", fields)).GetProperty("status").GetString());
+
+            // A user without the add-car permission is sent to sign in and saves nothing.
+            var stranger = await _factory.SignInWithoutRoles();
+            var refused = await _factory.PostForm(stranger, "/Login", CarFields(r, "34.3.333333"), "/Cars/CreateWithAjax");
+            Assert.Equal("/Login?/Cars/CreateWithAjax", refused.Headers.Location.OriginalString);
 
             var types = await Json(client, "/Cars/ListAllCarsWithAjax", new());
             Assert.Contains(types.EnumerateArray(), t => t.GetProperty("text").GetString() == "a" + r.Tag && t.GetProperty("value").GetString() == r.Type1.ToString());
@@ -225,7 +240,15 @@ namespace EvraRo.Tests
             Assert.Equal("/Products", response.Headers.Location.OriginalString);
             var product = ProductByTitle("q" + r.Tag);
             Assert.Equal(r.Type2, product.CarTypeProducts.Single().CarTypeId);
-            Assert.Equal(5m, product.DiscountOfProductForBuyer);
+            Assert.Equal((5m, 1), (product.DiscountOfProductForBuyer, product.UserId));
+
+            // No car type ticked leaves none; a product deleted meanwhile stays deleted.
+            _factory.Db(db => db.Database.ExecuteSqlInterpolated($"UPDATE product SET isdelete = true WHERE productid = {id}"));
+            fields.Remove("CarTypeId[0]");
+            await _factory.PostForm(client, $"/Products/Edit/{id}", fields);
+            product = ProductByTitle("q" + r.Tag);
+            Assert.Empty(product.CarTypeProducts);
+            Assert.True(product.IsDelete);
         }
 
         [Fact]
@@ -242,6 +265,7 @@ namespace EvraRo.Tests
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             Assert.True(ProductByTitle("p" + r.Tag).IsDelete);
             Assert.DoesNotContain("p" + r.Tag, await client.GetStringAsync("/Products"));
+            Assert.Empty((await Json(client, "/FilterProducts", new() { ["title"] = "p" + r.Tag })).EnumerateArray());
         }
 
         [Fact]

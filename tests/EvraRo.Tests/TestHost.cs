@@ -109,6 +109,20 @@ namespace EvraRo.Tests
             return client;
         }
 
+        /// <summary>
+        /// A client signed in as a new user of store 1 that holds no role, so no permission.
+        /// </summary>
+        public async Task<HttpClient> SignInWithoutRoles()
+        {
+            string name = "noroles" + Guid.NewGuid().ToString("N")[..8];
+            Db(db =>
+            {
+                db.Users.Add(new EvraRo.DataLayer.Enteties.User.User { UserName = name, Password = EvraRo.Core.Security.PasswordHelper.EncodePasswordMd5("pw"), IsActive = true, StoreId = 1 });
+                return db.SaveChanges();
+            });
+            return await SignIn(name, "pw");
+        }
+
         public static string Token(string html)
         {
             return Regex.Match(html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;

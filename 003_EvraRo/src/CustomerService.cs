@@ -176,6 +176,8 @@ namespace EvraRo
             #endregion
 
             #region Save Qr Code
+            // One transaction for the code, the customer and the car: a failure leaves none saved.
+            using var transaction = _context.Database.BeginTransaction();
             QRCode qr = new QRCode
             {
                 CustomerTypeId = customerViewModel.CustomerTypeId,
@@ -265,6 +267,7 @@ namespace EvraRo
            
             #endregion
 
+            transaction.Commit();
             return customerId;
 
        }

@@ -96,6 +96,13 @@ namespace EvraRo.Tests
             Assert.Equal("این شماره موبایل قبلا در سیستم ثبت شده است", Refused(vm => vm.Mobile = saved.Mobile));
             Assert.Equal("این کد 5 رقمی قبلا در سیستم ثبت شده است", Refused(vm => vm.QR = saved.QR));
             Assert.Equal("لطفا یک کد 5 رقمی برای شماره مشتری در نظر در نظر بگیرید", Refused(vm => vm.QR = 1234));
+
+            // A customer that fails to save leaves no code behind, so the same registration goes through after.
+            var failed = NewCustomer("1370/13/45");
+            Assert.ThrowsAny<Exception>(() => s.SaveCustomer(failed));
+            Assert.False(_factory.Db(db => db.QRCode.Any(q => q.QR == failed.QR)));
+            failed.BirthDateStr = "";
+            Assert.True(s.SaveCustomer(failed) > 0);
         }
 
         [Fact]
@@ -128,6 +135,11 @@ namespace EvraRo.Tests
             Assert.Equal(new[] { c, a }, logs.Select(l => l.CreditId));
             Assert.Equal((mine, "admin", "فروشگاه مرکزی"), (logs[0].Customer.CustomerId, logs[0].User.UserName, logs[0].Store.Title));
             Assert.Equal(new[] { a }, credit.GetCustomerCreditLogs(mine, 1).Select(l => l.CreditId));
+
+            // A sort on a column orders the whole list before the page is cut.
+            Assert.Equal(new[] { a, c }, credit.GetCustomerCreditLogs(mine, 0, 10, "CreateDate ASC").Select(l => l.CreditId));
+            long d = Log(other, 1);
+            Assert.Equal(new[] { d }, credit.GetAllCreditLogs(0, 1, "CreditId DESC").Select(l => l.CreditId));
         }
 
         [Fact]

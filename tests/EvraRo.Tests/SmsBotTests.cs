@@ -191,6 +191,8 @@ namespace EvraRo.Tests
             Check(c.Mobile, "5");
 
             Assert.Equal(new[] { "آمپر 66 قیمت 35" }, Sent(c.Mobile));
+            Check(c.Mobile, "6");
+            Assert.Equal("مشتری گرامی باطری 70 آمپر در حال حاضر موجود نمی باشد", Sent(c.Mobile).Last());
             Assert.All(_factory.Db(db => db.Product.Where(p => products.Contains(p.ProductId)).Select(p => p.DiscountOfProductForRecommender).ToList()), d => Assert.Equal(7, d));
         }
 

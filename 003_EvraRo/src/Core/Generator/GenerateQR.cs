@@ -17,7 +17,7 @@ namespace EvraRo.Core.Generator
             string finalString = "";
             for (int i = 1; i < 11; i++)
             {
-                finalString += RandomNumberGenerator.GetInt32(0, 9);
+                finalString += RandomNumberGenerator.GetInt32(0, 10);
             }
             return finalString;
 

@@ -13,8 +13,8 @@ namespace EvraRo.Core.Senders
 
              public static void Send(string to, string subject,string body)
             {
-                MailMessage message = new MailMessage();
-                var smtp = new SmtpClient(string.IsNullOrEmpty(Host) ? "smtp.gmail.com" : Host);
+                using MailMessage message = new MailMessage();
+                using var smtp = new SmtpClient(string.IsNullOrEmpty(Host) ? "smtp.gmail.com" : Host);
 
             message.From = new MailAddress("sender@mail.example", "فروشگاه نمونه");
                 message.To.Add(to);

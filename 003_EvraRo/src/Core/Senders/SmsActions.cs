@@ -172,6 +172,11 @@ namespace EvraRo.Core.Senders
 
                         }
                         List<DataLayer.Enteties.Product.Product> product = _context.Product.AsNoTracking().Where(p => p.Ampere.Contains(Ampere.ToString())).Where(p => p.IsDelete == false).ToList();
+                        if (product.Count == 0)
+                        {
+                            new SendSms(_configurationService, _smsServiceRepo).Send($"مشتری گرامی باطری {Ampere} آمپر در حال حاضر موجود نمی باشد", _sendSms, 0, 1, ref status, ref statusmessage);
+                            return;
+                        }
                         for (int i = 0; i < product.Count; i++)
                         {
                             decimal _Discount = product[i].DiscountOfProductForBuyer <= decimal.Parse(maxDiscount.Value.ToString()) ? product[i].DiscountOfProductForBuyer : decimal.Parse(maxDiscount.Value.ToString());

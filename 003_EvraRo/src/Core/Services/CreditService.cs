@@ -35,25 +35,27 @@ namespace EvraRo.Core.Services
         /// <summary>
         /// jtStartIndex is a row offset, not a page number. For example, a start of 20 with a size
         /// of 10 skips the 20 newest entries and returns the next 10. When jtSorting is null,
-        /// newest first is the only order applied.
+        /// newest first is the only order applied; else the column it names ("CreateDate ASC"
+        /// or "Amount DESC") orders the list.
         /// </summary>
         public List<CreditLogs> GetAllCreditLogs(int jtStartIndex = 0, int jtPageSize = 10, string jtSorting = null)
         {
             int PageSize = jtPageSize;
             int skip = jtStartIndex;
-            // Sorting comes before Skip and Take, so each page is cut from the full newest-first
-            // list. Without that ordering, pages could overlap or miss rows.
-            var q = _context.CreditLogs.Include(c => c.Customer).Include(c => c.Order).Include(c => c.Store).Include(c => c.User).OrderByDescending(m => m.CreateDate).Skip(skip).Take(PageSize);
+            // Sorting, newest first or by the column jtSorting names, comes before Skip and Take,
+            // so each page is cut from the full sorted list. Without that ordering, pages could
+            // overlap or miss rows.
+            var q = _context.CreditLogs.Include(c => c.Customer).Include(c => c.Order).Include(c => c.Store).Include(c => c.User).OrderByDescending(m => m.CreateDate);
 
             if (jtSorting != null)
             {
                 if (jtSorting.Contains("ASC"))
-                { q = q.OrderBy(s => jtSorting.Replace(" ASC", null)); }
+                { q = q.OrderBy(s => EF.Property<object>(s, jtSorting.Replace(" ASC", null))); }
                 else if (jtSorting.Contains("DESC"))
-                { q = q.OrderByDescending(s => jtSorting.Replace(" DESC", null)); }
+                { q = q.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", null))); }
             }
 
-            return q.ToList();
+            return q.Skip(skip).Take(PageSize).ToList();
         }
 
 
@@ -66,17 +68,17 @@ namespace EvraRo.Core.Services
             // customer with none gets an empty list.
             var q = _context.CreditLogs.Include(c => c.Customer).Include(c => c.Order).Include(c => c.Store).Include(c => c.User)
                 .Where(c => c.CustomerId == customerId)
-                .OrderByDescending(m => m.CreateDate).Skip(skip).Take(PageSize);
+                .OrderByDescending(m => m.CreateDate);
 
             if (jtSorting != null)
             {
                 if (jtSorting.Contains("ASC"))
-                { q = q.OrderBy(s => jtSorting.Replace(" ASC", null)); }
+                { q = q.OrderBy(s => EF.Property<object>(s, jtSorting.Replace(" ASC", null))); }
                 else if (jtSorting.Contains("DESC"))
-                { q = q.OrderByDescending(s => jtSorting.Replace(" DESC", null)); }
+                { q = q.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", null))); }
             }
 
-            return q.ToList();
+            return q.Skip(skip).Take(PageSize).ToList();
         }
     }
 }

@@ -70,8 +70,8 @@ namespace AspNetCore
                 WriteLiteral(" باتری مورد نظر را سفارش دهید");
             }
             );
-            // Every select opens with a placeholder option whose value is 0, and the hidden pass
-            // field always carries 0.
+            // Every select opens with a placeholder option whose value is 0, then the items of its
+            // ViewBag list, and posts under its field's name; the hidden pass field always carries 0.
             WriteLiteral(@"
 
 <div class=""container text-center"" id=""finish-items"">
@@ -86,18 +86,18 @@ namespace AspNetCore
             <h5 class=""col"">کارت خودروی شما</h5>
         </div>
         <div class=""row m-3"">
-            <select asp-validation-for=""Brant.Country_FK"" asp-items=""ViewBag.Countries"" class=""col m-1"">
-                <option value=""0"">کشور سازنده خودرو</option>
-            </select>
-            <select asp-validation-for=""Brant_FK"" asp-items=""ViewBag.Brants"" class=""col m-1"">
-                <option value=""0"">برند خودرو</option>
-            </select>
-            <select asp-validation-for=""Model_FK"" asp-items=""ViewBag.Models"" class=""col m-1"">
-                <option value=""0"">مدل خودرو</option>
-            </select>
-            <select asp-validation-for=""Year_Model"" asp-items=""ViewBag.Years"" class=""col m-1"">
-                <option value=""0"">سال تولید خودرو</option>
-            </select>
+            ");
+            Write(Html.DropDownList("Brant.Country_FK", Items("کشور سازنده خودرو", ViewData["Countries"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("Brant_FK", Items("برند خودرو", ViewData["Brants"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("Model_FK", Items("مدل خودرو", ViewData["Models"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("Year_Model", Items("سال تولید خودرو", ViewData["Years"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
         </div>
         <div class=""row m-3""
              >
@@ -105,18 +105,18 @@ namespace AspNetCore
             // These four selectors follow the same pattern as the row above, each filled from its
             // own ViewBag list with a 0-valued placeholder first.
             WriteLiteral(@"           <!--BUG:برای فیلد مدل بدنه باید زیر دسته باتری هم نمایش داده شود اما اگر از انجین ویو استفاده شود دچار دچار مشکل می شوم.-->
-            <select asp-validation-for=""Body_Type_FK"" asp-items=""ViewBag.BodyTypes"" class=""col m-1"">
-                <option value=""0"">نوع بدنه خودرو</option>
-            </select>
-            <select asp-validation-for=""Transmission_Type_FK"" asp-items=""ViewBag.TransmissioTypes"" class=""col m-1"">
-                <option value=""0"">گیربکس خودرو</option>
-            </select>
-            <select asp-validation-for=""CivilizationDegree_FK"" asp-items=""ViewBag.CivilizationDegrees"" class=""col m-1"">
-                <option value=""0"">سطح خودرو</option>
-            </select>
-            <select asp-validation-for=""DriversState_FK"" asp-items=""ViewBag.DriversStates"" class=""col m-1"">
-                <option value=""0"">راست و چپ بودن دستگاه راننده</option>
-            </select>
+            ");
+            Write(Html.DropDownList("Body_Type_FK", Items("نوع بدنه خودرو", ViewData["BodyTypes"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("Transmission_Type_FK", Items("گیربکس خودرو", ViewData["TransmissioTypes"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("CivilizationDegree_FK", Items("سطح خودرو", ViewData["CivilizationDegrees"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
+            ");
+            Write(Html.DropDownList("DriversState_FK", Items("راست و چپ بودن دستگاه راننده", ViewData["DriversStates"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
         </div>
         <div class=""row m-3 border-bottom"">
             <h5 class=""col"">مدل مورد نظر خود از باتری ");
@@ -146,7 +146,8 @@ namespace AspNetCore
 #line default
 #line hidden
 #nullable disable
-            // The search box sends its text under the name BatterySearch. Both order buttons are
+            // The search box sends its text under the name BatterySearch through the get form after
+            // the order form, which it joins by its form attribute. Both order buttons are
             // plain submit buttons that call IsPassed on click and differ only in label and
             // styling.
             WriteLiteral(@"
@@ -157,21 +158,22 @@ namespace AspNetCore
             <h6 class=""col"">یا مدل باتری مورد نظر خود را جستجو کنید</h6>
         </div>
         <div class=""row m-3"">
-            <form action="""" method=""get"" class=""col-12 mb-4"">
-                <input type=""search"" name=""BatterySearch"" placeholder=""جستجوی مدل باتری"" />
-                <button type=""submit"">جستجو</button>
-            </form>
+            <div class=""col-12 mb-4"">
+                <input type=""search"" name=""BatterySearch"" form=""battery-search"" placeholder=""جستجوی مدل باتری"" />
+                <button type=""submit"" form=""battery-search"">جستجو</button>
+            </div>
         </div>
         <div class=""row m-3"">
-            <select asp-items=""ViewBag.Batteries"" class=""col m-1"">
-                <option value=""0"">مدل باتری خودرو شما</option>
-            </select>
+            ");
+            Write(Html.DropDownList("Battery_FK", Items("مدل باتری خودرو شما", ViewData["Batteries"]), new { @class = "col m-1" }));
+            WriteLiteral(@"
         </div>
         <div class=""row m-3"">
             <button onclick=""IsPassed()"" type=""submit"" class=""col m-1 btn btn-outline-primary"">ثبت سفارش</button>
             <button onclick=""IsPassed()"" type=""submit"" class=""col m-1 btn btn-dark"">تکمیل سفارش و انتخاب اقلام جانبی</button>
         </div>
     </form>
+    <form id=""battery-search"" action="""" method=""get""></form>
 </div>
 
 
@@ -179,6 +181,11 @@ namespace AspNetCore
         }
         #pragma warning restore 1998
         public Microsoft.AspNetCore.Http.HttpResponse Response => Context.Response;
+        /// <summary>
+        /// The items of a select: its placeholder, valued 0, then the ViewBag list.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<SelectListItem> Items(string placeholder, object items) =>
+            System.Linq.Enumerable.Prepend((System.Collections.Generic.IEnumerable<SelectListItem>)items, new SelectListItem(placeholder, "0"));
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public global::Microsoft.AspNetCore.Mvc.IUrlHelper Url { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

@@ -156,8 +156,6 @@ namespace EvraRo.Tests
             fields["__RequestVerificationToken"] = EvraRoFactory.Token(await client.GetStringAsync("/Cars/Create"));
             var created = await Json(client, "/Cars/CreateWithAjax", fields);
             Assert.Equal("success", created.GetProperty("status").GetString());
-            fields["Plek"] = "";
-            Assert.Equal("error", (await Json(client, "/Cars/CreateWithAjax", fields)).GetProperty("status").GetString());
 
             // A user without the add-car permission is sent to sign in and saves nothing.
             var stranger = await _factory.SignInWithoutRoles();

@@ -1,7 +1,5 @@
 using System.Net;
 using System.Threading.Tasks;
-using EvraRo.Core.Security;
-using EvraRo.DataLayer.Enteties.User;
 using Xunit;
 
 namespace EvraRo.Tests
@@ -40,12 +38,7 @@ namespace EvraRo.Tests
         [Fact]
         public async Task PageWithoutItsPermissionSendsTheUserToLogin()
         {
-            _factory.Db(db =>
-            {
-                db.Users.Add(new User { UserName = "noroles", Password = PasswordHelper.EncodePasswordMd5("pw"), IsActive = true, StoreId = 1 });
-                return db.SaveChanges();
-            });
-            var client = await _factory.SignIn("noroles", "pw");
+            var client = await _factory.SignInWithoutRoles();
 
             var response = await client.GetAsync("/Stores");
 

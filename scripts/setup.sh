@@ -18,6 +18,6 @@ if [ ! -f "$root/.certs/localhost.crt" ]; then
     -addext "subjectAltName=DNS:localhost,IP:127.0.0.1" \
     -keyout "$root/.certs/localhost.key" -out "$root/.certs/localhost.crt" 2>/dev/null
 fi
-(cd "$root/002_AspNetCore/src" && npm install --silent --no-audit --no-fund >/dev/null)
+(cd "$root/EvraRo.Web" && npm install --silent --no-audit --no-fund >/dev/null)
 [ -f "$root/stubs/smtp/package.json" ] && (cd "$root/stubs/smtp" && npm install --silent --no-audit --no-fund >/dev/null)
 true

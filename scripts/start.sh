@@ -11,6 +11,6 @@ Logging__LogLevel__Default=Warning Kestrel__Certificates__Default__Path="$root/.
 SMTP_PORT=2525 SMTP_DIR="$root/.mail" SMTP_CERT="$root/.certs/localhost.crt" SMTP_KEY="$root/.certs/localhost.key" \
   node "$root/stubs/smtp/server.js" &
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
-cd "$root/002_AspNetCore/src"
+cd "$root/EvraRo.Web"
 SmsGateway__Address=https://127.0.0.1:5443/soap/v1.asmx Smtp__Host=localhost Smtp__Port=2525 \
   dotnet bin/Debug/net10.0/EvraRo.Web.dll --urls http://127.0.0.1:5000

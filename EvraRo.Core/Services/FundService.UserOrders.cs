@@ -24,12 +24,12 @@ namespace EvraRo.Core.Services
                throw new Exception("کد ارسالی صحیح نمی باشد");
             // Nothing runs yet, because the query is deferred until a ToList call. Orders with ids
             // 3, 12 and 9 come back as 12, 9, 3.
-            var temp =_context.Order.Include(o=>o.User).Where(c => c.UserId == userId).OrderByDescending(m=>m.OrderId);
-             if(temp.ToList().Count == 0)
+            var userOrders =_context.Order.Include(o=>o.User).Where(c => c.UserId == userId).OrderByDescending(m=>m.OrderId);
+             if(userOrders.ToList().Count == 0)
                 throw new Exception("تعداد فروش این کاربر 0 می باشد"); 
             
             // Runs the query again to build the list that is returned.
-            return temp.ToList();
+            return userOrders.ToList();
             
 
 

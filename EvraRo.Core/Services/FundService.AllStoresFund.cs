@@ -25,7 +25,7 @@ namespace EvraRo.Core.Services
             // the latest ClearedDateTime among the store's Financials, so an order stamped exactly
             // at that time is excluded. A store with no Financials rows gets its overall sums
             // instead, and Etebar sums that come back null become 0.
-            var data = _context.Store.Where(o => o.IsDelete == false).Include(o => o.Orders).Include(o => o.User).Include(o => o.Financials).Select(o => new StoreFund
+            return _context.Store.Where(o => o.IsDelete == false).Include(o => o.Orders).Include(o => o.User).Include(o => o.Financials).Select(o => new StoreFund
             {
                 storeId = o.StoreId,
                 storeTitle = o.Title,
@@ -38,8 +38,6 @@ namespace EvraRo.Core.Services
                 DiscountBuyerAfterCleared = o.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Financials.Max(s => s.FinancialId) > 0 ? o.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10))).Sum(p => p.DiscountBuyer) : o.Orders.Sum(p => p.DiscountBuyer),
                 EtebarKasrShodeAfterCleared = o.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Financials.Max(s => s.FinancialId) > 0 ? o.Financials.Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10))).Sum(p => p.Etebar) : (o.Orders.Sum(p => p.Etebar) != null ? o.Orders.Sum(p => p.Etebar) : 0),
             }).ToList();
-
-            return data;
         }
     }
 }

@@ -56,7 +56,7 @@ namespace EvraRo.Core.Services
                         o.Orders.Where(p => p.CreateDate > (o.Financials
                         .Max(s => s.FinancialId) > 0 ? o.Financials
                         .Max(s => s.ClearedDateTime) : DateTime.Now.AddYears(-10))).Sum(p => p.Etebar) :
-                        o.Orders.Sum(p => p.Etebar) != null ? o.Orders.Sum(p => p.Etebar) : (decimal?)0,
+                        o.Orders.Sum(p => p.Etebar) != null ? o.Orders.Sum(p => p.Etebar) : 0,
 
                         LastOrderId = o.Financials.Count() > 0 ? o.Orders.Where(p => p.CreateDate > (o.Financials
                         .Max(s => s.FinancialId) > 0 ? o.Financials

@@ -194,7 +194,6 @@ namespace EvraRo
             #region
             long QrId = qr.ID;
 
-            customerViewModel.QRCode = new QRCode();
             customerViewModel.QRCode = qr;
 
             #endregion

@@ -17,12 +17,7 @@ namespace EvraRo.Core.Generator
         public static int? TryParseByteNullable(string val)
         {
             byte result = 0;
-            byte? result2;
-            result2= byte.TryParse(val, out result) ? result : (byte?)null;
-            if (result2 == null)
-                return null;
-            else
-                return result2;
+            return byte.TryParse(val, out result) ? result : (byte?)null;
         }
 
         public static PersianDateTime MiladiToShamsi(string val)

@@ -27,14 +27,14 @@ namespace EvraRo.Core.Generator
         {
             if (_context.QRCode.Any())
             {
-                string QRS = "SELECT 1+MIN(QR) as QR FROM QRCode C1 WHERE NOT EXISTS(SELECT 1 FROM QRCode C2 WHERE C2.QR = C1.QR + 1)";
+                string firstGapSql = "SELECT 1+MIN(QR) as QR FROM QRCode C1 WHERE NOT EXISTS(SELECT 1 FROM QRCode C2 WHERE C2.QR = C1.QR + 1)";
 
-                var since = _context.QRCode.FromSqlRaw(QRS).Select(o => o.QR).FirstOrDefault();
-                var since2 = (_context.QRCode.Select(m => m.QR).Max()) + 1;
-                if (decimal.Parse(since.ToString()) < since2)
-                    return since.ToString();
+                var firstGap = _context.QRCode.FromSqlRaw(firstGapSql).Select(o => o.QR).FirstOrDefault();
+                var nextAfterMax = (_context.QRCode.Select(m => m.QR).Max()) + 1;
+                if (firstGap < nextAfterMax)
+                    return firstGap.ToString();
                 else
-                    return since2.ToString();
+                    return nextAfterMax.ToString();
             }
             else
             {

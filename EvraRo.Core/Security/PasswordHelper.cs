@@ -11,10 +11,7 @@ namespace EvraRo.Core.Security
             var md5 = new MD5CryptoServiceProvider();
             var data = System.Text.Encoding.Default.GetBytes(pass);
             var result = md5.ComputeHash(data);
-            var str = BitConverter.ToString(result);
-
-
-            return str;
+            return BitConverter.ToString(result);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace EvraRo.Core.Senders
         {
             int status = 0;
             string statusmessage = "";
-            var _sendSms = new SmsService.ArrayOfString() { mobile.ToString() };
+            var receptors = new SmsService.ArrayOfString() { mobile.ToString() };
             var _defaultMessage = _systemMessagesService.GetSystemMessageByCode(0);
             if (_customerService.isExistCustomerByMobile(mobile.ToString()))
             {
@@ -51,38 +51,35 @@ namespace EvraRo.Core.Senders
 
                         var minDiscount = item.CustomerMinDiscount == null ? 0 : item.CustomerMinDiscount;
                         var maxDiscount = item.CustomerMaxDiscount == null ? 0 : item.CustomerMaxDiscount;
-                        var sendMessage = "";
-
-                        sendMessage = _systemMessagesService.GetSystemMessageByCode(4).Message;
+                        var sendMessage = _systemMessagesService.GetSystemMessageByCode(4).Message;
                         sendMessage = string.Format(sendMessage, balance, minDiscount, maxDiscount);
-                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, receptors, 0, 1, ref status, ref statusmessage);
 
                     }
                     else if (message == "12")
                     {
                         var item = _customerService.GetCustomerByMobile(mobile.ToString());
-                        var sendMessage = "";
-                        sendMessage = _systemMessagesService.GetSystemMessageByCode(5).Message;
+                        var sendMessage = _systemMessagesService.GetSystemMessageByCode(5).Message;
                         var minBuyer = item.QRCode.CustomerType.MinCreditOfBuyer;
                         var maxBuyer = item.QRCode.CustomerType.MaxCreditOfBuyer;
 
                         sendMessage = string.Format(sendMessage, item.QRCode.QR, minBuyer, maxBuyer, item.QRCode.CustomerType.MinCreditOfRecommender, item.QRCode.CustomerType.MaxCreditOfRecommender);
 
-                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, receptors, 0, 1, ref status, ref statusmessage);
 
                     }
                     else if (message == "13")
                     {
                         var item = _systemMessagesService.GetSystemMessageByCode(9).Message;
-                        new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(item, receptors, 0, 1, ref status, ref statusmessage);
                     }
                     else if (message == "14")
                     {
-                        var _order = _customerService.GetCustomerOrdersByMobile(mobile);
+                        var customer = _customerService.GetCustomerOrdersByMobile(mobile);
                         var item = _systemMessagesService.GetSystemMessageByCode(10).Message;
                         List<Car> _carList = new List<Car>();
 
-                        foreach (var order in _order.Orders)
+                        foreach (var order in customer.Orders)
                         {
                             foreach (var orderDetails in order.OrderDetail)
                             {
@@ -101,28 +98,28 @@ namespace EvraRo.Core.Senders
 
                         if (_carList.Count > 0)
                         {
-                            new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
+                            new SendSms(_configurationService, _smsServiceRepo).Send(item, receptors, 0, 1, ref status, ref statusmessage);
                         }
                         else
                         {
                             item = "مشتری گرامی شما دارای باطری که با گارانتی معتبر نمی باشید";
-                            new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
+                            new SendSms(_configurationService, _smsServiceRepo).Send(item, receptors, 0, 1, ref status, ref statusmessage);
                         }
                     }
                     else if (message == "15")
                     {
                         var item = _systemMessagesService.GetSystemMessageByCode(14).Message;
-                        new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(item, receptors, 0, 1, ref status, ref statusmessage);
                     }
                     else if (message == "16")
                     {
                         var item = _systemMessagesService.GetSystemMessageByCode(11).Message;
-                        new SendSms(_configurationService, _smsServiceRepo).Send(item, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(item, receptors, 0, 1, ref status, ref statusmessage);
 
                     }
                     else if (message == "17")
                     {
-                        new SendSms(_configurationService, _smsServiceRepo).Send("در دست راه اندازی", _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send("در دست راه اندازی", receptors, 0, 1, ref status, ref statusmessage);
 
                     }
                 }
@@ -174,7 +171,7 @@ namespace EvraRo.Core.Senders
                         List<DataLayer.Enteties.Product.Product> product = _context.Product.AsNoTracking().Where(p => p.Ampere.Contains(Ampere.ToString())).Where(p => p.IsDelete == false).ToList();
                         if (product.Count == 0)
                         {
-                            new SendSms(_configurationService, _smsServiceRepo).Send($"مشتری گرامی باطری {Ampere} آمپر در حال حاضر موجود نمی باشد", _sendSms, 0, 1, ref status, ref statusmessage);
+                            new SendSms(_configurationService, _smsServiceRepo).Send($"مشتری گرامی باطری {Ampere} آمپر در حال حاضر موجود نمی باشد", receptors, 0, 1, ref status, ref statusmessage);
                             return;
                         }
                         for (int i = 0; i < product.Count; i++)
@@ -190,7 +187,7 @@ namespace EvraRo.Core.Senders
                         var sendMessage = string.Format(item, Ampere, _price);
 
 
-                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(sendMessage, receptors, 0, 1, ref status, ref statusmessage);
                     }
                     else if (message.Contains("#"))
                     {
@@ -204,7 +201,7 @@ namespace EvraRo.Core.Senders
                                 customer.Family = message.Split("#")[2];
                                 _customerService.updateNameAndFamilyCustomer(customer);
                                 var _sendMessage = _systemMessagesService.GetSystemMessageByCode(12).Message;
-                                new SendSms(_configurationService, _smsServiceRepo).Send(_sendMessage, _sendSms, 0, 1, ref status, ref statusmessage);
+                                new SendSms(_configurationService, _smsServiceRepo).Send(_sendMessage, receptors, 0, 1, ref status, ref statusmessage);
 
                             }
                         }
@@ -212,20 +209,20 @@ namespace EvraRo.Core.Senders
                         {
 
                             var customer = _customerService.GetCustomerOrdersByMobile(mobile);
-                            Customer recomandedCustomer = new Customer();
-                            var flag = true;
+                            Customer recomandedCustomer;
+                            var notRegistered = true;
                             try
                             {
                                 recomandedCustomer = _customerService.GetCustomerOrdersByMobile(long.Parse(message.Split("#")[1]));
-                                flag = recomandedCustomer == null;
+                                notRegistered = recomandedCustomer == null;
                             }
                             catch (Exception)
                             {
-                                flag = true;
+                                notRegistered = true;
                             }
-                            if (!flag)
+                            if (!notRegistered)
                             {
-                                new SendSms(_configurationService, _smsServiceRepo).Send("همشهری گرامی این شماره قبلا در سیستم ثبت شده است", _sendSms, 0, 1, ref status, ref statusmessage);
+                                new SendSms(_configurationService, _smsServiceRepo).Send("همشهری گرامی این شماره قبلا در سیستم ثبت شده است", receptors, 0, 1, ref status, ref statusmessage);
 
                             }
                             else
@@ -238,7 +235,7 @@ namespace EvraRo.Core.Senders
                         }
                         else
                         {
-                            new SendSms(_configurationService, _smsServiceRepo).Send("فرمت ارسالی صحیح نمی باشد لطفا دوباره امتحان نمایید", _sendSms, 0, 1, ref status, ref statusmessage);
+                            new SendSms(_configurationService, _smsServiceRepo).Send("فرمت ارسالی صحیح نمی باشد لطفا دوباره امتحان نمایید", receptors, 0, 1, ref status, ref statusmessage);
                         }
 
 
@@ -246,7 +243,7 @@ namespace EvraRo.Core.Senders
                     }
                     else
                     {
-                        new SendSms(_configurationService, _smsServiceRepo).Send(_defaultMessage.Message, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(_defaultMessage.Message, receptors, 0, 1, ref status, ref statusmessage);
                     }
                 }
 
@@ -286,9 +283,9 @@ namespace EvraRo.Core.Senders
                         var _sendMessage = _systemMessagesService.GetSystemMessageByCode(2).Message;
                         _sendMessage = string.Format(_sendMessage, "", mobile, qr, recomandedCustomer.QRCode.CustomerType.MinCreditOfBuyer, recomandedCustomer.QRCode.CustomerType.MaxCreditOfBuyer, recomandedCustomer.Name + " " + recomandedCustomer.Family);
 
-                        new SendSms(_configurationService, _smsServiceRepo).Send(_sendMessage, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(_sendMessage, receptors, 0, 1, ref status, ref statusmessage);
 
-                        new SendSms(_configurationService, _smsServiceRepo).Send(_defaultMessage.Message, _sendSms, 0, 1, ref status, ref statusmessage);
+                        new SendSms(_configurationService, _smsServiceRepo).Send(_defaultMessage.Message, receptors, 0, 1, ref status, ref statusmessage);
 
 
                         var _sendMessageForRecommended = _systemMessagesService.GetSystemMessageByCode(3).Message;
@@ -337,8 +334,8 @@ namespace EvraRo.Core.Senders
                 {
 
                     var _sendMessage = _systemMessagesService.GetSystemMessageByCode(2).Message;
-                    var temp = (!string.IsNullOrEmpty(customer.Name) && !string.IsNullOrEmpty(customer.Family) ? ("(" + customer.Name + " " + customer.Family + ")") : "");
-                    _sendMessage = string.Format(_sendMessage, temp, customer.Mobile, customer.QRCode.QR, recomandedCustomer.QRCode.CustomerType.MinCreditOfBuyer, recomandedCustomer.QRCode.CustomerType.MaxCreditOfBuyer, recomandedCustomer.Name + " " + recomandedCustomer.Family);
+                    var customerName = (!string.IsNullOrEmpty(customer.Name) && !string.IsNullOrEmpty(customer.Family) ? ("(" + customer.Name + " " + customer.Family + ")") : "");
+                    _sendMessage = string.Format(_sendMessage, customerName, customer.Mobile, customer.QRCode.QR, recomandedCustomer.QRCode.CustomerType.MinCreditOfBuyer, recomandedCustomer.QRCode.CustomerType.MaxCreditOfBuyer, recomandedCustomer.Name + " " + recomandedCustomer.Family);
 
                     new SendSms(_configurationService, _smsServiceRepo).Send(_sendMessage, new SmsService.ArrayOfString() { customer.Mobile.ToString() }, 0, 1, ref _status, ref _statusmessage);
                     new SendSms(_configurationService, _smsServiceRepo).Send(_defaultMessage.Message, new SmsService.ArrayOfString() { customer.Mobile.ToString() }, 0, 1, ref _status, ref _statusmessage);

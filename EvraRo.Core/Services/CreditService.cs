@@ -40,8 +40,6 @@ namespace EvraRo.Core.Services
         /// </summary>
         public List<CreditLogs> GetAllCreditLogs(int jtStartIndex = 0, int jtPageSize = 10, string jtSorting = null)
         {
-            int PageSize = jtPageSize;
-            int skip = jtStartIndex;
             // Sorting, newest first or by the column jtSorting names, comes before Skip and Take,
             // so each page is cut from the full sorted list. Without that ordering, pages could
             // overlap or miss rows.
@@ -55,14 +53,12 @@ namespace EvraRo.Core.Services
                 { q = q.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", null))); }
             }
 
-            return q.Skip(skip).Take(PageSize).ToList();
+            return q.Skip(jtStartIndex).Take(jtPageSize).ToList();
         }
 
 
         public List<CreditLogs> GetCustomerCreditLogs(int customerId,int jtStartIndex = 0, int jtPageSize = 10, string jtSorting = null)
         {
-            int PageSize = jtPageSize;
-            int skip = jtStartIndex;
             // The same query as the overall list, except that the Where clause comes before the
             // ordering and paging. The offset therefore counts only this customer's entries, and a
             // customer with none gets an empty list.
@@ -78,7 +74,7 @@ namespace EvraRo.Core.Services
                 { q = q.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", null))); }
             }
 
-            return q.Skip(skip).Take(PageSize).ToList();
+            return q.Skip(jtStartIndex).Take(jtPageSize).ToList();
         }
     }
 }

@@ -32,14 +32,12 @@ namespace EvraRo.Core.Services
 
             var mypage = query.Skip(startIndex).Take(pageSize).ToList();
 
-            DataTableStruct<Product> myQuery = new DataTableStruct<Product>
+            return new DataTableStruct<Product>
             {
                 Records = mypage,
                 Result = "Ok",
                 TotalRecordCount = query.Count
             };
-
-            return myQuery;
         }
 
         public DataTableStruct<Product> GetAllWithDeleteds(int startIndex = 0, int pageSize = 1000000)
@@ -49,14 +47,12 @@ namespace EvraRo.Core.Services
 
             var mypage = query.Skip(startIndex).Take(pageSize).ToList();
 
-            DataTableStruct<Product> myQuery = new DataTableStruct<Product>
+            return new DataTableStruct<Product>
             {
                 Records = mypage,
                 Result = "Ok",
                 TotalRecordCount = query.Count
             };
-
-            return myQuery;
         }
 
         public System.Data.DataTable ProductPriceList(int startIndex, int pageSize)

@@ -10,18 +10,18 @@ namespace EvraRo.Core.Services
 {
     public class SystemMessagesService:ISystemMessagesService
     {
-        MyCmsContext context;
+        MyCmsContext _context;
 
-        public SystemMessagesService (MyCmsContext  _context)
+        public SystemMessagesService (MyCmsContext  context)
         {
-            context = _context;
+            _context = context;
         }
 
         public SystemMessages GetSystemMessageByCode (int code)
         {
             // Returns null when no row has the code, and SingleOrDefault throws if more than one
             // does, so each code must be unique.
-            return context.SystemMessages.SingleOrDefault(s => s.MsgCode == code);
+            return _context.SystemMessages.SingleOrDefault(s => s.MsgCode == code);
         }
     }
 }

@@ -48,8 +48,8 @@ namespace EvraRo.Web.Controllers
         public async Task<IActionResult> Index()
         {
             // Loads the whole table with no filter or ordering.
-            var x = await _context.Ampere.ToListAsync();
-            return View(x);
+            var amperes = await _context.Ampere.ToListAsync();
+            return View(amperes);
         }
 
         // GET: Amperes/Details/5

@@ -43,9 +43,7 @@ namespace EvraRo.Web.Controllers
         {
             try
             {
-                var take = jtPageSize;
-                var skip = jtStartIndex;
-                var a = _context.Car.Include(c => c.CarType).Include(c => c.Customer).Where(c=>c.IsDelete==false).Select(cp => new carViewModelGrid
+                var cars = _context.Car.Include(c => c.CarType).Include(c => c.Customer).Where(c=>c.IsDelete==false).Select(cp => new carViewModelGrid
                 {
                     CarId = cp.CarId,
                     Color = cp.Color,
@@ -59,25 +57,25 @@ namespace EvraRo.Web.Controllers
                 });
                 if (cartypes != null)
                 {
-                    a = a.Where(c => c.CarType.CarTypeId == int.Parse(cartypes));
+                    cars = cars.Where(c => c.CarType.CarTypeId == int.Parse(cartypes));
                 }
                 if (fullname != null)
                 {
-                    a = a.Where(c => c.Customer.Name.Contains(fullname) || c.Customer.Family.Contains(fullname));
+                    cars = cars.Where(c => c.Customer.Name.Contains(fullname) || c.Customer.Family.Contains(fullname));
                 }
-                var b = a.OrderByDescending(m => m.CreateDate);
+                var sortedCars = cars.OrderByDescending(m => m.CreateDate);
                 if (jtSorting != null)
                 {
                     if (jtSorting.Contains("ASC"))
                     {
-                        b = a.OrderBy(s => EF.Property<object>(s, jtSorting.Replace(" ASC", "")));
+                        sortedCars = cars.OrderBy(s => EF.Property<object>(s, jtSorting.Replace(" ASC", "")));
                     }
                     else if (jtSorting.Contains("DESC"))
                     {
-                        b = a.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", "")));
+                        sortedCars = cars.OrderByDescending(s => EF.Property<object>(s, jtSorting.Replace(" DESC", "")));
                     }
                 }
-                var records = b.Skip(skip).Take(take).ToList();
+                var records = sortedCars.Skip(jtStartIndex).Take(jtPageSize).ToList();
                 foreach (var i in records)
                 {
                     i.Plek = convertPelak(i.Plek);
@@ -86,7 +84,7 @@ namespace EvraRo.Web.Controllers
                 {
                     Result = "OK",
                     Records = records,
-                    TotalRecordCount = a.Count()
+                    TotalRecordCount = cars.Count()
                 });
             }
             catch (Exception ex)
@@ -101,21 +99,21 @@ namespace EvraRo.Web.Controllers
 
         public string convertPelak(string item)
         {
-            string x = "";
+            string pelak = "";
             if (item.Contains("."))
             {
                 string pelakChar = item.Split(".")[1];
                 int num;
                 if (int.TryParse(pelakChar, out num))
                 {
-                    x += item.Split(".")[0] + _carService.GetPelakChar(num) + item.Substring((item.Length - 6), 6);
+                    pelak += item.Split(".")[0] + _carService.GetPelakChar(num) + item.Substring((item.Length - 6), 6);
                 }
             }
             else
             {
-                x += item;
+                pelak += item;
             }
-            return x;
+            return pelak;
         }
 
         // GET: Cars/Details/5
@@ -198,8 +196,7 @@ namespace EvraRo.Web.Controllers
                     });
                 }
 
-                Exception exMessage = new Exception("لطفا مقادیر را با دقت پر نمایید");
-                throw exMessage;
+                throw new Exception("لطفا مقادیر را با دقت پر نمایید");
             }
             catch (Exception ex)
             {
@@ -357,37 +354,35 @@ namespace EvraRo.Web.Controllers
         {
             if (customerId == null)
             {
-                Exception ex = new Exception("لطفا کد مشتری را وارد نمایید");
-                throw ex;
+                throw new Exception("لطفا کد مشتری را وارد نمایید");
             }
 
-            List<Car> car = _context.Car.Where(m => (long)m.CustomerId == customerId && m.IsDelete==false).ToList();
-            if (car != null)
+            List<Car> cars = _context.Car.Where(m => m.CustomerId == customerId && m.IsDelete==false).ToList();
+            if (cars != null)
             {
-                foreach (var item in car)
+                foreach (var item in cars)
                 {
                     item.CarType = _context.CarType.FirstOrDefault(m => m.CarTypeId == item.CarTypeId);
-                    string pelakChar = "";
+                    string pelak = "";
                     if (item.Plek.Contains("."))
                     {
-                        var y = item.Plek.Split(".")[1];
+                        var pelakChar = item.Plek.Split(".")[1];
                         int num;
-                        if (int.TryParse(y, out num))
+                        if (int.TryParse(pelakChar, out num))
                         {
-                            pelakChar = item.Plek.Split(".")[0] + "-" + _carService.GetPelakChar(num)  + "-" + item.Plek.Substring((item.Plek.Length - 6),6);
+                            pelak = item.Plek.Split(".")[0] + "-" + _carService.GetPelakChar(num)  + "-" + item.Plek.Substring((item.Plek.Length - 6),6);
                         }
                     }
                     else
                     {
-                        pelakChar = item.Plek;
+                        pelak = item.Plek;
                     }
-                    item.Plek = pelakChar;
+                    item.Plek = pelak;
                 };
-                return Json(car);
+                return Json(cars);
             }
             
-                Exception ex1 = new Exception("خودرویی یافت نشد");
-                throw ex1;
+                throw new Exception("خودرویی یافت نشد");
             
         }
 

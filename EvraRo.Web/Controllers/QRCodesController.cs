@@ -78,13 +78,13 @@ namespace EvraRo.Web.Controllers
             try
             {
                 ViewData["CustomerTypeId"] = new SelectList(_context.CustomerType, "CustomerTypeId", "Title");
-                GenerateQR qr = new GenerateQR(_context);
-                string newCode = qr.GenerateNumber2();
+                GenerateQR generator = new GenerateQR(_context);
+                string newCode = generator.GenerateNumber2();
                 if (_context.QRCode.Where(q => q.QR == decimal.Parse(newCode)).Any())
                 {
                     while (_context.QRCode.Where(q => q.QR == decimal.Parse(newCode)).Any())
                     {
-                        newCode = qr.GenerateNumber2();
+                        newCode = generator.GenerateNumber2();
                     }
                 }
                 return View(new QRCode() { QR = Decimal.Parse(newCode), Status = false });
@@ -250,8 +250,8 @@ namespace EvraRo.Web.Controllers
                 decimal qrCode;
                 if (qr==null || qr.Length!=5 || !decimal.TryParse(qr,out qrCode))
                 {
-                    GenerateQR qr2 = new GenerateQR(_context);
-                    string newCode = qr2.GenerateNumber2();
+                    GenerateQR generator = new GenerateQR(_context);
+                    string newCode = generator.GenerateNumber2();
 
                     qrCode = decimal.Parse(newCode);
                 }

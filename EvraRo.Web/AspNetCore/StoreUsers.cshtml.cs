@@ -117,13 +117,13 @@ namespace AspNetCore
 ");
 #line 53 "Z:\home\shop.example\www\Views\Fund\StoreUsers.cshtml"
                          // A null EtebarKasrShode is shown as 0 rather than as blank text.
-                         var docredit = Model.FirstOrDefault().StoreFundInfo.EtebarKasrShode.HasValue ? Model.FirstOrDefault().StoreFundInfo.EtebarKasrShode.Value : decimal.Zero;
+                         var storePaidCredit = Model.FirstOrDefault().StoreFundInfo.EtebarKasrShode.HasValue ? Model.FirstOrDefault().StoreFundInfo.EtebarKasrShode.Value : decimal.Zero;
 
 #line default
 #line hidden
                 WriteLiteral("                        ");
 #line 54 "Z:\home\shop.example\www\Views\Fund\StoreUsers.cshtml"
-                   Write(docredit.ToString("#,##0.################"));
+                   Write(storePaidCredit.ToString("#,##0.################"));
 
 #line default
 #line hidden
@@ -142,7 +142,7 @@ namespace AspNetCore
 
                 // This is declared outside the loop but reassigned at the top of every iteration,
                 // so no value carries over from one operator to the next.
-                decimal discountInfoOFBuyer;
+                decimal balance;
 
 
 #line default
@@ -153,13 +153,13 @@ namespace AspNetCore
 
                     // This per-operator paid credit uses the same null-to-zero rule as the header
                     // and only feeds the last feature line of the card.
-                    var doscredit = item.EtebarKasrShode.HasValue ? item.EtebarKasrShode.Value : decimal.Zero;
+                    var paidCredit = item.EtebarKasrShode.HasValue ? item.EtebarKasrShode.Value : decimal.Zero;
 
                     // The balance is credits created minus credits paid, and a null paid amount
                     // counts as nothing paid. For example, with DiscountRecommender 500,000 and
                     // EtebarKasrShode 200,000 the balance is 300,000, a creditor balance. With
                     // 700,000 paid it is -200,000, a debtor balance. With null paid it is 500,000.
-                    discountInfoOFBuyer = item.EtebarKasrShode.HasValue ? item.DiscountRecommender - item.EtebarKasrShode.Value : item.DiscountRecommender;
+                    balance = item.EtebarKasrShode.HasValue ? item.DiscountRecommender - item.EtebarKasrShode.Value : item.DiscountRecommender;
 
                     // These defaults (grey, and the label for zero) stand only when the balance is
                     // exactly zero; the two checks below replace them.
@@ -169,12 +169,12 @@ namespace AspNetCore
                     // The two branches exclude each other, so at most one overrides the defaults.
                     // A negative balance gives a red card labelled debtor, and a positive balance
                     // gives a blue card labelled creditor.
-                    if (discountInfoOFBuyer < decimal.Zero)
+                    if (balance < decimal.Zero)
                     {
                         color = "md-bg-red-500";
                         dept = "بدهکار";
                     }
-                    if (discountInfoOFBuyer > decimal.Zero)
+                    if (balance > decimal.Zero)
                     {
                         color = "md-bg-blue-500";
                         dept = "بستانکار";
@@ -213,7 +213,7 @@ namespace AspNetCore
                                                               // The surrounding left-to-right span keeps the minus
                                                               // sign of a debtor balance in place inside the
                                                               // right-to-left page.
-                                                              Write(discountInfoOFBuyer.ToString("#,##0.################"));
+                                                              Write(balance.ToString("#,##0.################"));
 
 #line default
 #line hidden
@@ -263,7 +263,7 @@ namespace AspNetCore
 #line hidden
                 WriteLiteral("</strong> اعتبارایجاد شده</li>\r\n                                <li><strong>");
 #line 101 "Z:\home\shop.example\www\Views\Fund\StoreUsers.cshtml"
-                                    Write(doscredit.ToString("#,##0.################"));
+                                    Write(paidCredit.ToString("#,##0.################"));
 
 #line default
 #line hidden
@@ -297,9 +297,7 @@ namespace AspNetCore
 
 #line default
 #line hidden
-                // Closes the card grid and the outer container after the last operator. With an
-                // empty list no card is written, but the header above still reads the first
-                // element.
+                // Closes the card grid and the outer container after the last operator.
                 WriteLiteral("\r\n        </div>\r\n    </div>\r\n\r\n</div>\r\n\r\n");
             }
         /// <summary>

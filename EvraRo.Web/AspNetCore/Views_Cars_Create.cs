@@ -35,7 +35,7 @@ namespace AspNetCore
   
     // Called once per render with the bound Car model, before any section or body markup is
     // written.
-    string random = Response.AddModelCookie(Model);
+    Response.AddModelCookie(Model);
 
 #line default
 #line hidden
